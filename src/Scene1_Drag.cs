@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using UnityEngine.EventSystems;
 
 /// <summary>
 /// Unity sends OnMouseDown, OnMouseDrag and OnMouseUp only to objects with a collider.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
-using MarchingBytes;
 using UnityEngine.SceneManagement;
 public class main : MonoBehaviour
 {

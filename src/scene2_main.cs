@@ -10,7 +10,7 @@ public class scene2_main : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.centre_bottom);
+		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.BottomCenter);
 		Camera.main.aspect = 1.5f;
 		iTween.MoveTo (GameObject.Find ("banner"), iTween.Hash ("y", 0.83f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1));
 		// The four-second delay leaves the banner resting three seconds after the first one-second

@@ -8,7 +8,7 @@ public class scene3_main : MonoBehaviour
     public Button btn3;
     void Start()
     {
-        TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.BottomCenter);
+        DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BottomCenter);
         Camera.main.aspect= 1.5f;
         StartCoroutine(btnOnBlink());
         iTween.MoveTo(GameObject.Find("banner"), iTween.Hash("y", 0.83f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1));

@@ -7,7 +7,7 @@ public class scene4_main : MonoBehaviour
     public Button btn4;
     void Start()
     {
-        TeldetixAli.ShowAddBanner((TeldetixAli.TeldetixAdPostion)4);
+        DorbeVan.ShowAddBanner((DorbeVan.TeldetixAdPostion)4);
         Camera.main.aspect = 1.5f;
         Debug.Log("H");
         // Scene5 reads this value to choose which stand to raise, so 1 selects the blue stand

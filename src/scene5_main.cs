@@ -10,7 +10,7 @@ public class scene5_main : MonoBehaviour
     void Start()
     {
         GameManager.Instance.rooler = 0;
-        TeldetixAli.ShowAddBanner((TeldetixAli.TeldetixAdPostion)4);
+        DorbeVan.ShowAddBanner((DorbeVan.TeldetixAdPostion)4);
         Camera.main.aspect = 1.5f;
         GameManager.Instance.p1 = true;
         GameManager.Instance.p2 = true;

@@ -15,7 +15,7 @@ public class scene6_main : MonoBehaviour
     void Start()
     {
         // The banner ad is requested on every load of this scene, before any tween starts.
-        TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.BottomCenter);
+        DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BottomCenter);
         // Forcing a 3:2 aspect keeps the world-unit positions used by the tweens below (0.83,
         // 4.18, -7.26) framed alike on every screen shape.
         Camera.main.aspect = 1.5f;

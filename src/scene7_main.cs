@@ -1,4 +1,3 @@
-using TeldetixAdSerialized;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
@@ -11,7 +10,7 @@ public class scene7_main : MonoBehaviour
 	public Button btn7;
 	void Start()
 	{
-		TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.BOTTOM);
+		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BottomCenter);
 		Camera.main.aspect = 1.5f;
 		iTween
 		.MoveTo(GameObject.Find("banner"), iTween.Hash("y", 0.83f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1));

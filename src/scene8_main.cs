@@ -6,7 +6,7 @@ public class scene8_main : MonoBehaviour {
 
 	public  Button btn8;
 	void Start () {
-		TeldetixAli.ShowAddBanner (TeldetixAli.TeldetixAdPostion.TopCenter);
+		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.TopCenter);
 		Camera.main.aspect = 1.5f;
 		iTween.MoveTo(GameObject.Find("banner"),iTween.Hash("y",0.83f,"easetype", iTween.EaseType.easeInOutBounce,"time",1));
 		// Starts 4 seconds in, so after the 1-second drop-in the banner rests about 3 seconds
