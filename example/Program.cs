@@ -89,7 +89,7 @@ public static class Program
 				if (source == null) continue;
 				if (field.FieldType == typeof(GameObject)) field.SetValue(script, source);
 				else if (typeof(Component).IsAssignableFrom(field.FieldType))
-					field.SetValue(script, typeof(GameObject).GetMethod("GetComponent").MakeGenericMethod(field.FieldType).Invoke(source, null));
+					field.SetValue(script, source.GetComponent(field.FieldType));
 			}
 	}
 

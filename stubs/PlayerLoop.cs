@@ -36,10 +36,10 @@ namespace UnityEngine
 			foreach (Routine due in routines.Where(r => r.wakeAt <= clock + Slack).ToList())
 			{
 				routines.Remove(due);
-				if (!due.owner.gameObject.destroyed) Advance(due);
+				Advance(due);
 			}
 			foreach (Tween tween in tweens.ToList())
-				if (!tween.finished && !tween.paused && !tween.owner.destroyed && !tween.Step(Time.deltaTime)) tween.finished = true;
+				if (!tween.finished && !tween.paused && !tween.Step(Time.deltaTime)) tween.finished = true;
 			tweens.RemoveAll(t => t.finished);
 			clock += Time.deltaTime;
 			if (pendingScene != null) Load(pendingScene, false);

@@ -54,6 +54,7 @@ namespace UnityEngine
 		}
 
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+		public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 
 		/// <summary>Calls the named method, private ones too, on every script of this object.</summary>
 		public void SendMessage(string methodName, object value = null)
