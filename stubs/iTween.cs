@@ -10,7 +10,8 @@ public class iTween
 	public enum EaseType
 	{
 		linear,
-		easeInOutBounce
+		easeInOutBounce,
+		easeOutExpo
 	}
 
 	public enum LoopType
@@ -68,7 +69,7 @@ public class iTween
 			this.kind = kind;
 			this.args = args;
 			delay = Number("delay", 0);
-			ease = args["easetype"] is EaseType e ? e : EaseType.linear;
+			ease = args["easetype"] is EaseType e ? e : EaseType.easeOutExpo;
 			loop = args["looptype"] is LoopType l ? l : LoopType.none;
 		}
 
@@ -122,6 +123,7 @@ public class iTween
 		float Ease(float t)
 		{
 			if (ease == EaseType.linear) return t;
+			if (ease == EaseType.easeOutExpo) return 1 - (float)Math.Pow(2, -10 * t);
 			return t < 0.5f ? (1 - Bounce(1 - 2 * t)) / 2 : (1 + Bounce(2 * t - 1)) / 2;
 		}
 

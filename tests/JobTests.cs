@@ -70,6 +70,7 @@ public class JobTests : Play
 
 		Run("touch stoper r1", "wait 4.5");
 		Assert.Equal(-1.82f, Pos("r1").y, 3);
+		Assert.Equal(-1.52f, Pos("r1").x, 2);
 		Assert.Equal("null", Obj("r1").tag);
 		Assert.True(Sparkling("material") && Sparkling("material2") && Shown("hand1"));
 		Assert.Equal(1, GameManager.Instance.countRubber);
