@@ -83,7 +83,6 @@ namespace UnityEngine
 		public Vector3 localScale = new Vector3(1, 1, 1);
 		public Vector3 eulerAngles;
 		public Vector3 localPosition { get => position; set => position = value; }
-		public Vector3 localEulerAngles { get => eulerAngles; set => eulerAngles = value; }
 	}
 
 	public class Behaviour : Component
@@ -237,7 +236,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public const float deltaTime = 1f / 30;
-		public static float time => (float)PlayerLoop.clock;
 	}
 
 	public class WaitForSeconds
