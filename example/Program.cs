@@ -101,12 +101,18 @@ public static class Program
 		switch (words.Length == 0 ? "" : words[0])
 		{
 			case "wait":
-				for (int frame = (int)Math.Round(float.Parse(rest, CultureInfo.InvariantCulture) * 30); frame > 0 && !PlayerLoop.QuitRequested; frame--)
+				for (int frame = Frames(rest); frame > 0 && !PlayerLoop.QuitRequested; frame--)
 					PlayerLoop.Frame();
 				break;
 			case "key":
-				Input.heldKeys.Add(Enum.Parse<KeyCode>(rest));
-				PlayerLoop.Frame();
+				// Held for one frame, or for that many seconds; it goes down on the first.
+				Input.heldKeys.Add(Enum.Parse<KeyCode>(words[1]));
+				Input.downKeys.Add(Enum.Parse<KeyCode>(words[1]));
+				for (int frame = words.Length > 2 ? Math.Max(Frames(words[2]), 1) : 1; frame > 0 && !PlayerLoop.QuitRequested; frame--)
+				{
+					PlayerLoop.Frame();
+					Input.downKeys.Clear();
+				}
 				Input.heldKeys.Clear();
 				break;
 			case "click":
@@ -115,13 +121,20 @@ public static class Program
 				else target.gameObject.SendMessage(words[1], words.Length > 2 ? int.Parse(words[2]) : null);
 				break;
 			case "drag":
-				GameObject piece = Touchable(string.Join(" ", words.Skip(1).Take(words.Length - 3)));
+				// A third number holds the drag at X Y for that many seconds, a frame at least.
+				bool timed = words.Length > 4 && words.TakeLast(3).All(w => float.TryParse(w, NumberStyles.Float, CultureInfo.InvariantCulture, out _));
+				string[] point = timed ? words[..^1] : words;
+				int held = timed ? Math.Max(Frames(words[^1]), 1) : 1;
+				GameObject piece = Touchable(string.Join(" ", point.Skip(1).Take(point.Length - 3)));
 				if (piece == null) break;
 				Input.mousePosition = Camera.main.WorldToScreenPoint(piece.transform.position);
 				piece.SendMessage("OnMouseDown");
-				Input.mousePosition = Camera.main.WorldToScreenPoint(new Vector3(float.Parse(words[^2], CultureInfo.InvariantCulture), float.Parse(words[^1], CultureInfo.InvariantCulture)));
-				piece.SendMessage("OnMouseDrag");
-				PlayerLoop.Frame();
+				Input.mousePosition = Camera.main.WorldToScreenPoint(new Vector3(float.Parse(point[^2], CultureInfo.InvariantCulture), float.Parse(point[^1], CultureInfo.InvariantCulture)));
+				for (; held > 0 && !PlayerLoop.QuitRequested; held--)
+				{
+					piece.SendMessage("OnMouseDrag");
+					PlayerLoop.Frame();
+				}
 				piece.SendMessage("OnMouseUp");
 				break;
 			case "touch":
@@ -136,11 +149,13 @@ public static class Program
 				PlayerLoop.LoadNow(rest);
 				break;
 			default:
-				Console.WriteLine("Commands: wait SECONDS, key Escape, click METHOD [NUMBER], drag NAME X Y, touch A B, show NAME, load SCENE");
+				Console.WriteLine("Commands: wait SECONDS, key Escape [SECONDS], click METHOD [NUMBER], drag NAME X Y [SECONDS], touch A B, show NAME, load SCENE");
 				break;
 		}
 		return !PlayerLoop.QuitRequested;
 	}
+
+	static int Frames(string seconds) => (int)Math.Round(float.Parse(seconds, CultureInfo.InvariantCulture) * 30);
 
 	/// <summary>The active object of that name, where its collider is on.</summary>
 	static GameObject Touchable(string name)

@@ -25,6 +25,11 @@ public class Drag : MonoBehaviour
     /// </summary>  
     private bool isDrag = false;
 
+    /// <summary>
+    /// Whether this drag has started the balloon's fill, which starts once a drag.
+    /// </summary>
+    private bool isFillStarted = false;
+
     private Vector3 screenPoint;
 
     private Vector3 offset;
@@ -41,6 +46,7 @@ public class Drag : MonoBehaviour
         if (ActionDownEvent != null) ActionDownEvent();
 
         isDrag = true;
+        isFillStarted = false;
 
 
         // This is the only slot for a drag start, shared by every Drag object; OnMouseUp snaps
@@ -61,9 +67,9 @@ public class Drag : MonoBehaviour
         transform.position = currentPosotion;
 
 
-        // OnMouseDrag runs every frame while the pointer is held, so the calls in these branches
-        // repeat on each frame of the drag.
-        if (gameObject.transform.name == "b1")
+        // OnMouseDrag runs every frame while the pointer is held, so isFillStarted keeps the calls in
+        // these branches to the first frame of the drag.
+        if (!isFillStarted && gameObject.transform.name == "b1")
         {
 
             // GameObject.Find returns null for a missing or inactive name, and the GetComponent
@@ -80,7 +86,7 @@ public class Drag : MonoBehaviour
 
         }
 
-        else if (gameObject.transform.name == "b2")
+        else if (!isFillStarted && gameObject.transform.name == "b2")
         {
             GameObject.Find("click").GetComponent<AudioSource>().Play();
             GameObject.Find("hand3").GetComponent<SpriteRenderer>().enabled = false;
@@ -91,7 +97,7 @@ public class Drag : MonoBehaviour
             GameObject.Find("airFill").GetComponent<AudioSource>().Play();
         }
 
-        else if (gameObject.transform.name == "b3")
+        else if (!isFillStarted && gameObject.transform.name == "b3")
         {
             GameObject.Find("click").GetComponent<AudioSource>().Play();
             GameObject.Find("hand3").GetComponent<SpriteRenderer>().enabled = false;
@@ -103,7 +109,7 @@ public class Drag : MonoBehaviour
         }
 
 
-        else if (gameObject.transform.name == "b4")
+        else if (!isFillStarted && gameObject.transform.name == "b4")
         {
             GameObject.Find("click").GetComponent<AudioSource>().Play();
             GameObject.Find("hand3").GetComponent<SpriteRenderer>().enabled = false;
@@ -113,6 +119,7 @@ public class Drag : MonoBehaviour
             GameObject.Find("airFill").GetComponent<AudioSource>().Play();
         }
 
+        isFillStarted = true;
 
 
 

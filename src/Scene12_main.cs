@@ -146,9 +146,9 @@ public class Scene12_main : MonoBehaviour
     // Update is called once per frame
     void Update ()
     {
-        // GetKey stays true while the key is held, so the load is requested every frame until the
-        // scene changes.
-        if (Input.GetKey (KeyCode.Escape)) 
+        // GetKeyDown is true only on the frame the key goes down, so a held key goes back one scene
+        // and the next scene does not see it.
+        if (Input.GetKeyDown (KeyCode.Escape)) 
         {
             SceneManager.LoadScene ("Scene11");
             return;

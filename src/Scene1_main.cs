@@ -29,7 +29,7 @@ public class Scene1_main : MonoBehaviour
     // Update is called once per frame
     void Update ()
     {
-        if (Input.GetKey (KeyCode.Escape)) 
+        if (Input.GetKeyDown (KeyCode.Escape)) 
         {
             SceneManager.LoadScene ("Main");
             return;

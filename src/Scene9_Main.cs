@@ -34,7 +34,7 @@ public class Scene9_Main : MonoBehaviour
 			GameObject.Find ("leverOff").GetComponent<BoxCollider> ().enabled = false;
 			GameObject.Find ("hand1").GetComponent<SpriteRenderer> ().enabled = false;
 		}
-		if (Input.GetKey (KeyCode.Escape))
+		if (Input.GetKeyDown (KeyCode.Escape))
 		{
 			SceneManager.LoadScene("Scene8");
 		}

@@ -10,6 +10,8 @@ using UnityEngine;
 /// </summary>
 public class collider1 : MonoBehaviour
 {
+	bool offBlinking;
+
 	private void Start()
 	{
 	}
@@ -90,8 +92,8 @@ public class collider1 : MonoBehaviour
 						// The rubbing sound stops when a shape completes, so it needs no stop when
 						// brushing halts.
 						GameObject.Find("rubing").GetComponent<AudioSource>().Stop();
-						// Off11 is shown and made clickable after each shape, and a fresh blink
-						// loop starts every time.
+						// Off11 is shown and made clickable after each shape, and its blink loop
+						// starts unless it already runs.
 						GameObject.Find("Off11").GetComponent<SpriteRenderer>().enabled = true;
 						GameObject.Find("Off11").GetComponent<BoxCollider>().enabled = true;
 						StartCoroutine(btnOffBlink());
@@ -383,9 +385,6 @@ public class collider1 : MonoBehaviour
 			if (col.gameObject.transform.name == "shape6cGreen")
 			{
 				Debug.Log("collision accur12");
-				// In this block the sound plays on every brush entry, before the alpha check, and
-				// the completion block plays no letter sound.
-				GameObject.Find("b").GetComponent<AudioSource>().Play();
 				GameObject.Find("shape6cGreen").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, GameObject.Find("shape6cGreen").GetComponent<SpriteRenderer>().color.a + 0.08f);
 				if (GameObject.Find("shape6cGreen").GetComponent<SpriteRenderer>().color.a >= 1f)
 				{
@@ -399,6 +398,7 @@ public class collider1 : MonoBehaviour
 						GameObject.Find("Off11").GetComponent<SpriteRenderer>().enabled = true;
 						GameObject.Find("Off11").GetComponent<BoxCollider>().enabled = true;
 						StartCoroutine(btnOffBlink());
+						GameObject.Find("b").GetComponent<AudioSource>().Play();
 						GameObject.Find("GudGud6").GetComponent<ParticleSystem>().Play();
 						GameObject.Find("ps").GetComponent<AudioSource>().Play();
 						GameObject.Find("stars").GetComponent<ParticleSystem>().Play();
@@ -1018,15 +1018,18 @@ public class collider1 : MonoBehaviour
 
 	/// <summary>
 	/// The loop shows the button white for 1 s and dark grey (0.2) for 0.2 s, a 1.2 s cycle. It
-	/// restarts itself with no exit, so it runs until this object's coroutines stop. Each call adds
-	/// another independent loop on the same sprite.
+	/// restarts itself with no exit, so it runs until this object's coroutines stop. A call while
+	/// the loop runs returns at once, so one loop blinks the sprite.
 	/// </summary>
 	private IEnumerator btnOffBlink()
 	{
+		if (offBlinking) yield break;
+		offBlinking = true;
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("Off11").GetComponent<SpriteRenderer>().color = new Color(0.2f, 0.2f, 0.2f, 1f);
 		yield return new WaitForSeconds(0.2f);
 		GameObject.Find("Off11").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+		offBlinking = false;
 		StartCoroutine(btnOffBlink());
 	}
 

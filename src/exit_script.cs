@@ -14,9 +14,9 @@ public class exit_script : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // GetKey is true on every frame the key is held, so this repeats each frame, which is
-        // harmless because it only shows the dialog and disables buttons.
-        if (Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only on the frame the key goes down, so a back key still held from the
+        // scene before does not open the dialog.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             exit.SetActive(true);
             GameObject.Find("play").GetComponent<Button>().enabled = false;

@@ -80,7 +80,7 @@ public class main : MonoBehaviour
 
 	public void moreFun ()
 	{
-		Application.OpenURL ("https://play.google.com/store/apps/details?id=com.example.balloonfactory");
+		Application.OpenURL ("https://play.google.com/store/apps/developer?id=DORTAZO");
 
 	}
 

@@ -22,7 +22,7 @@ public class scene2_main : MonoBehaviour
 	void Update ()
 	{
 		// On Android the back button also reports Escape.
-		if (Input.GetKey (KeyCode.Escape)) {
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 			
 			SceneManager.LoadScene ("Scene1");
 		}

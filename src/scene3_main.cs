@@ -37,8 +37,8 @@ public class scene3_main : MonoBehaviour
     }
     void Update()
     {
-        // GetKey is true every frame the key is held, so the load is requested repeatedly.
-        if (Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only on the frame the key goes down, so a held key goes back one scene.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             SceneManager.LoadScene("Scene2");
         }

@@ -19,7 +19,9 @@ public class scene6_main : MonoBehaviour
         // Forcing a 3:2 aspect keeps the world-unit positions used by the tweens below (0.83,
         // 4.18, -7.26) framed alike on every screen shape.
         Camera.main.aspect = 1.5f;
-        GameManager.Instance.wall1 = 5;
+        // Scene4 chooses wall1; only where nothing was chosen (this scene played on its own) does the
+        // fifth tint stand in, so a choice is never overwritten.
+        if (GameManager.Instance.wall1 == 0) GameManager.Instance.wall1 = 5;
         // The two tweens share one object and do not overlap. The first drops the banner to y 0.83
         // over 1 s. The second waits 4 s, then raises it to 4.18 over 1 s, so the banner rests in
         // view for about 3 s.
@@ -160,7 +162,7 @@ public class scene6_main : MonoBehaviour
     void Update()
     {
         // Escape is what the Android back key reports, so back returns to Scene5.
-        if(Input.GetKey(KeyCode.Escape))
+        if(Input.GetKeyDown(KeyCode.Escape))
         {
             SceneManager.LoadScene("Scene5");
         }

@@ -25,7 +25,7 @@ public class scene7_main : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		if (Input.GetKey(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			SceneManager.LoadScene("Scene6");
 		}

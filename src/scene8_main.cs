@@ -18,7 +18,7 @@ public class scene8_main : MonoBehaviour {
 	}
 
 	void Update(){
-		if(Input.GetKey(KeyCode.Escape)){
+		if(Input.GetKeyDown(KeyCode.Escape)){
 			SceneManager.LoadScene("Scene7");
 		}
 	}

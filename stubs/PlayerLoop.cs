@@ -50,6 +50,7 @@ namespace UnityEngine
 		{
 			QuitRequested = false;
 			Input.heldKeys.Clear();
+			Input.downKeys.Clear();
 			Load(scene, true);
 		}
 
@@ -57,11 +58,17 @@ namespace UnityEngine
 		{
 			pendingScene = null;
 			foreach (GameObject dropped in objects.Where(o => dropKept || !o.kept)) dropped.destroyed = true;
+			Sweep();
+			Console.WriteLine("Scene: " + scene);
+			SceneBuilder(scene);
+		}
+
+		/// <summary>Removes the destroyed objects with their coroutines and tweens.</summary>
+		internal static void Sweep()
+		{
 			objects.RemoveAll(o => o.destroyed);
 			routines.RemoveAll(r => r.owner.gameObject.destroyed);
 			tweens.RemoveAll(t => t.owner.destroyed);
-			Console.WriteLine("Scene: " + scene);
-			SceneBuilder(scene);
 		}
 
 		static IEnumerable<MonoBehaviour> Scripts() =>

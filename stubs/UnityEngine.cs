@@ -19,6 +19,20 @@ namespace UnityEngine
 			GameObject owner = target as GameObject ?? (target as Component)?.gameObject;
 			if (owner != null) owner.kept = true;
 		}
+
+		/// <summary>Drops the object from the scene, with its coroutines and tweens.</summary>
+		public static void Destroy(GameObject target)
+		{
+			target.destroyed = true;
+			PlayerLoop.Sweep();
+		}
+
+		/// <summary>As in Unity, a destroyed object, or a script on one, equals null.</summary>
+		public static bool operator ==(Object a, Object b) => ReferenceEquals(a, b) || Gone(a) && Gone(b);
+		public static bool operator !=(Object a, Object b) => !(a == b);
+		public override bool Equals(object other) => base.Equals(other);
+		public override int GetHashCode() => base.GetHashCode();
+		static bool Gone(Object o) => o is null || (o as GameObject ?? (o as Component)?.gameObject)?.destroyed == true;
 	}
 
 	public class GameObject : Object
@@ -204,12 +218,14 @@ namespace UnityEngine
 		Escape
 	}
 
-	/// <summary>The host sets the held keys and the pointer.</summary>
+	/// <summary>The host sets the held keys, the keys that went down this frame, and the pointer.</summary>
 	public static class Input
 	{
 		public static readonly HashSet<KeyCode> heldKeys = new HashSet<KeyCode>();
+		public static readonly HashSet<KeyCode> downKeys = new HashSet<KeyCode>();
 		public static Vector3 mousePosition;
 		public static bool GetKey(KeyCode key) => heldKeys.Contains(key);
+		public static bool GetKeyDown(KeyCode key) => downKeys.Contains(key);
 	}
 
 	public static class Cursor

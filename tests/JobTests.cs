@@ -16,7 +16,9 @@ public class JobTests : Play
 		Assert.InRange(Obj("hart-balloon").transform.localScale.x, 0.6f, 0.99f);
 		Assert.NotEqual(0, Obj("b2-1").transform.eulerAngles.z);
 		Assert.False(Shown("close_eyes"));
-		Assert.Equal(2, Count(Run("click rateUs", "click moreFun"), "Open URL: https://play.google.com/store/apps/details?id=com.example.balloonfactory"));
+		string pages = Run("click rateUs", "click moreFun");
+		Assert.Equal(1, Count(pages, "Open URL: https://play.google.com/store/apps/details?id=com.example.balloonfactory"));
+		Assert.Equal(1, Count(pages, "Open URL: https://play.google.com/store/apps/developer?id=DORTAZO"));
 
 		Run("click btnPlayF");
 		Assert.True(Sparkling("Gud") && Sounding("click"));
@@ -48,6 +50,9 @@ public class JobTests : Play
 		Run("wait 0.1", "key Escape", "wait 0.1");
 		Assert.Contains(music, PlayerLoop.Objects);
 		Assert.True(music.GetComponent<AudioSource>().isPlaying);
+		SceneManager.LoadScene("Main");
+		Run("wait 0.1");
+		Assert.Same(music, Assert.Single(PlayerLoop.Objects, o => o.name == "bgSound"));
 	}
 
 	[Fact]
@@ -153,10 +158,11 @@ public class JobTests : Play
 	[Fact]
 	public void Scene6_tints_the_pieces_then_slides_the_stand_and_arms_On11()
 	{
+		GameManager.Instance.wall1 = 2;
 		Run("load Scene6", "wait 0.2");
 		string[] pieces = new[] { "pipeMover" }.Concat(Enumerable.Range(1, 6).SelectMany(n => new[] { $"shape{n}{n}", $"shape{n}", $"shape{n}R" })).ToArray();
 		Assert.Equal(19, pieces.Length);
-		Assert.All(pieces, p => Assert.Equal((32, 251, 246, 255), Bytes(Tint(p))));
+		Assert.All(pieces, p => Assert.Equal((0, 187, 253, 255), Bytes(Tint(p))));
 		Assert.False(Armed("On11"));
 		Run("wait 8.3");
 		Assert.Equal(-7.26f, Pos("standRed").x, 3);
@@ -204,6 +210,9 @@ public class JobTests : Play
 		Assert.Equal(next, LoadingScene.SceneNumber);
 		Assert.Contains("Scene: LoadingScene", Run("wait 0.1"));
 		Assert.Contains("Scene: " + back, Run("load " + scene, "wait 0.1", "key Escape"));
+		string held = Run("load " + scene, "wait 0.1", "key Escape 0.3", "wait 0.1");
+		Assert.Equal(new[] { "Scene: " + scene, "Scene: " + back }, held.Split('\n').Where(l => l.StartsWith("Scene: ")));
+		Assert.DoesNotContain(PlayerLoop.Objects, o => o.name == "exit" && o.activeSelf);
 	}
 
 	[Fact]
@@ -233,7 +242,9 @@ public class JobTests : Play
 		Assert.True(Pos("b1").x > 0 && Pos("b1").y > 0);
 		Assert.True(Shown("hand1") && Armed("b22"));
 		Assert.False(Sounding("airFill"));
-		Run("drag b2 0 0", "wait 0.8", "drag b3 0 0", "wait 0.8");
+		Run("drag b2 0 0 1", "wait 0.1");
+		Assert.True(Pos("b2").y > 1.5f);
+		Run("drag b3 0 0", "wait 0.8");
 		Assert.True(Armed("b33") && Armed("b44"));
 		Run("drag b4 0 0", "wait 2");
 		Assert.Equal(0.83f, Pos("Button12").y, 3);
