@@ -106,8 +106,9 @@ public static class Program
 				break;
 			case "key":
 				// Held for one frame, or for that many seconds; it goes down on the first.
-				Input.heldKeys.Add(Enum.Parse<KeyCode>(words[1]));
-				Input.downKeys.Add(Enum.Parse<KeyCode>(words[1]));
+				KeyCode key = Enum.Parse<KeyCode>(words[1]);
+				Input.heldKeys.Add(key);
+				Input.downKeys.Add(key);
 				for (int frame = words.Length > 2 ? Math.Max(Frames(words[2]), 1) : 1; frame > 0 && !PlayerLoop.QuitRequested; frame--)
 				{
 					PlayerLoop.Frame();

@@ -16,9 +16,11 @@ namespace UnityEngine
 		/// <summary>Keeps the object, and so its scripts, across scene loads.</summary>
 		public static void DontDestroyOnLoad(Object target)
 		{
-			GameObject owner = target as GameObject ?? (target as Component)?.gameObject;
+			GameObject owner = Owner(target);
 			if (owner != null) owner.kept = true;
 		}
+
+		static GameObject Owner(Object target) => target as GameObject ?? (target as Component)?.gameObject;
 
 		/// <summary>Drops the object from the scene, with its coroutines and tweens.</summary>
 		public static void Destroy(GameObject target)
@@ -32,7 +34,7 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) => !(a == b);
 		public override bool Equals(object other) => base.Equals(other);
 		public override int GetHashCode() => base.GetHashCode();
-		static bool Gone(Object o) => o is null || (o as GameObject ?? (o as Component)?.gameObject)?.destroyed == true;
+		static bool Gone(Object o) => o is null || Owner(o)?.destroyed == true;
 	}
 
 	public class GameObject : Object
