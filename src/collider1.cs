@@ -27,7 +27,7 @@ public class collider1 : MonoBehaviour
 		yield return new WaitForSeconds(0.1f);
 		// bag1 reaching stoper11 freezes the "line" tween where it is, shows hand11, and arms
 		// leverOn. The lever cannot be used before this point.
-		if (base.gameObject.transform.name == "stoper11" && col.gameObject.transform.name == "bag1")
+		if (gameObject.transform.name == "stoper11" && col.gameObject.transform.name == "bag1")
 		{
 			// The second wait means this branch reacts 0.2 s after contact.
 			yield return new WaitForSeconds(0.1f);
@@ -36,7 +36,7 @@ public class collider1 : MonoBehaviour
 			GameObject.Find("hand11").GetComponent<SpriteRenderer>().enabled = true;
 			GameObject.Find("leverOn").GetComponent<BoxCollider>().enabled = true;
 		}
-		if (base.gameObject.transform.name == "stoper" && col.gameObject.transform.tag == "Rubber")
+		if (gameObject.transform.name == "stoper" && col.gameObject.transform.tag == "Rubber")
 		{
 			// This sorting order keeps the piece drawn above its neighbours while it is being
 			// pressed in.
@@ -50,7 +50,7 @@ public class collider1 : MonoBehaviour
 			// After 0.5 s the piece drops linearly at speed 1 to local y -1.82. iTween then calls
 			// "next" on this stoper object by name, so renaming next() silently breaks the rubber
 			// sequence. The drop from y 1.79 covers 3.61 units, about 3.6 s at speed 1.
-			iTween.MoveTo(col.gameObject, iTween.Hash("y", -1.82f, "speed", 1f, "easetype", iTween.EaseType.linear, "islocal", true, "onComplete", "next", "onCompleteTarget", base.gameObject));
+			iTween.MoveTo(col.gameObject, iTween.Hash("y", -1.82f, "speed", 1f, "easetype", iTween.EaseType.linear, "islocal", true, "onComplete", "next", "onCompleteTarget", gameObject));
 			yield return new WaitForSeconds(2f);
 			// This fires 2.6 s after contact, while the drop is still running, so the particles
 			// start before next() is called.
@@ -61,7 +61,7 @@ public class collider1 : MonoBehaviour
 			// list, or Unity throws on assignment.
 			col.gameObject.tag = "null";
 		}
-		if (base.gameObject.transform.name == "brush1")
+		if (gameObject.transform.name == "brush1")
 		{
 			Debug.Log("collision accur11");
 			if (col.gameObject.transform.name == "shape1b")
@@ -884,7 +884,7 @@ public class collider1 : MonoBehaviour
 		}
 		// Each balloon is handled the same way and differs only by name and landing x (-0.21 for
 		// b11, -0.22 for the rest).
-		if (base.gameObject.transform.name == "collider")
+		if (gameObject.transform.name == "collider")
 		{
 			if (col.gameObject.transform.name == "b11")
 			{
