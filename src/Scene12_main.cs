@@ -30,10 +30,7 @@ public class Scene12_main : MonoBehaviour
         GameManager.Instance.wall = 0;
 
 
-        {
-            DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BottomCenter);
-        }
-            
+        DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BottomCenter);
 
         // Fixing the aspect at 1.5 (3:2) keeps the world-space tween targets below framed the same
         // on every screen shape.

@@ -16,7 +16,7 @@ public class main : MonoBehaviour
 		Camera.main.aspect = 1.5f;
 		// With a loop type of loop, iTween restarts from the starting value each cycle. The
 		// balloon grows from its scene scale to 1, then jumps back.
-		iTween.ScaleTo (GameObject.Find ("hart-balloon"), iTween.Hash ("x", 1.00f, "y", 1.00f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.loop, "speed", 00.4f));
+		iTween.ScaleTo (GameObject.Find ("hart-balloon"), iTween.Hash ("x", 1.00f, "y", 1.00f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.loop, "speed", 0.4f));
 		iTween.RotateTo (GameObject.Find ("b2-1"), iTween.Hash ("z", -10f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong, "speed", 20f));
 		iTween.RotateTo (GameObject.Find ("b5"), iTween.Hash ("z", -22f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong, "speed", 20f));
 

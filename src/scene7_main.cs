@@ -12,8 +12,7 @@ public class scene7_main : MonoBehaviour
 	{
 		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BottomCenter);
 		Camera.main.aspect = 1.5f;
-		iTween
-		.MoveTo(GameObject.Find("banner"), iTween.Hash("y", 0.83f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1));
+		iTween.MoveTo(GameObject.Find("banner"), iTween.Hash("y", 0.83f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1));
 		// Starts after the 4 s delay, when the 1 s slide-in has finished, so the two tweens on the
 		// banner do not overlap.
 		iTween.MoveTo(GameObject.Find("banner"), iTween.Hash("y", 4.18f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1, "delay", 4));
