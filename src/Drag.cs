@@ -62,9 +62,9 @@ public class Drag : MonoBehaviour
     void OnMouseDrag()
     {
         Vector3 currentScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-        Vector3 currentPosotion = Camera.main.ScreenToWorldPoint(currentScreenPoint) + offset;
+        Vector3 currentPosition = Camera.main.ScreenToWorldPoint(currentScreenPoint) + offset;
 
-        transform.position = currentPosotion;
+        transform.position = currentPosition;
 
 
         // OnMouseDrag runs every frame while the pointer is held, so isFillStarted keeps the calls in
