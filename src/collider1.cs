@@ -89,8 +89,8 @@ public class collider1 : MonoBehaviour
 						// -5.41, -4.06, -2.9, -1.92, -1.02, then 0.1. The brush's current tween is
 						// paused first so this move is not fighting it.
 						iTween.MoveTo(GameObject.Find("brush1"), iTween.Hash("x", -5.41f, "y", 1f, "islocal", true));
-						// The rubbing sound stops when a shape completes, so it needs no stop when
-						// brushing halts.
+						// The rubbing sound stops when a shape completes, as it does when the brush is
+						// released.
 						GameObject.Find("rubing").GetComponent<AudioSource>().Stop();
 						// Off11 is shown and made clickable after each shape, and its blink loop
 						// starts unless it already runs.

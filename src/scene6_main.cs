@@ -32,7 +32,7 @@ public class scene6_main : MonoBehaviour
         // runs and On11 keeps its collider disabled.
         if(GameManager.Instance.wall1==1)
         {
-            // All 20 renderers in a branch must get the same colour, or the set looks mismatched.
+            // All 19 renderers in a branch must get the same colour, or the set looks mismatched.
             // Color32 takes 0 to 255 per channel, and alpha 255 keeps them fully opaque. The 0.1 s
             // DOColor fade makes the change look almost instant. Every name must exist in the
             // scene, or GameObject.Find returns null and the GetComponent call throws, stopping
