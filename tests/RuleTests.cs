@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The game's own rules that the jobs rest on, grouped by part.</summary>
+/// <summary>The game's own rules that its parts rest on, grouped by part.</summary>
 public class RuleTests : Play
 {
 	[Theory]

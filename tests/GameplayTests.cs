@@ -4,8 +4,8 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One test a job of the design, played from the start's scenes and commands.</summary>
-public class JobTests : Play
+/// <summary>One test for each part of the game, played from the start's scenes and commands.</summary>
+public class GameplayTests : Play
 {
 	[Fact]
 	public void Menu_animates_opens_the_store_and_plays_into_scene_one()
